@@ -440,18 +440,18 @@ namespace AudioTest
             // folder.
             switch (TForm1.WorkDirIndex)
             {
-                case 1: TForm1.WorkDir = TForm1.WorkDir1; break;
-                case 2: TForm1.WorkDir = TForm1.WorkDir2; break;
-                case 3: TForm1.WorkDir = TForm1.WorkDir3; break;
-                case 4: TForm1.WorkDir = TForm1.WorkDir4; break;
-                case 5: TForm1.WorkDir = TForm1.WorkDir5; break;
-                case 6: TForm1.WorkDir = TForm1.WorkDir6; break;
-                case 7: TForm1.WorkDir = TForm1.WorkDir7; break;
-                case 8: TForm1.WorkDir = TForm1.WorkDir8; break;
-                case 9: TForm1.WorkDir = TForm1.WorkDir9; break;
-                case 10: TForm1.WorkDir = TForm1.WorkDir10; break;
-                case 11: TForm1.WorkDir = TForm1.WorkDir11; break;
-                case 12: TForm1.WorkDir = TForm1.WorkDir12; break;
+                case 0: TForm1.WorkDir = TForm1.WorkDir1; break;
+                case 1: TForm1.WorkDir = TForm1.WorkDir2; break;
+                case 2: TForm1.WorkDir = TForm1.WorkDir3; break;
+                case 3: TForm1.WorkDir = TForm1.WorkDir4; break;
+                case 4: TForm1.WorkDir = TForm1.WorkDir5; break;
+                case 5: TForm1.WorkDir = TForm1.WorkDir6; break;
+                case 6: TForm1.WorkDir = TForm1.WorkDir7; break;
+                case 7: TForm1.WorkDir = TForm1.WorkDir8; break;
+                case 8: TForm1.WorkDir = TForm1.WorkDir9; break;
+                case 9: TForm1.WorkDir = TForm1.WorkDir10; break;
+                case 10: TForm1.WorkDir = TForm1.WorkDir11; break;
+                case 11: TForm1.WorkDir = TForm1.WorkDir12; break;
                 default: TForm1.WorkDir = "C:\\Audio_B"; break;
             }
             if (TForm1.WorkDir == "") TForm1.WorkDir = "C:\\Audio_B";
