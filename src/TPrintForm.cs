@@ -451,8 +451,6 @@ namespace AudioTest
                         yStart + (TForm1.LL[i] * yPage / a) - TForm1.PrintEllipse / 2
                     );
             }
-
-            g.Dispose();
         }
 
         /// <summary>

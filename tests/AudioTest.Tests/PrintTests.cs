@@ -60,6 +60,8 @@ namespace AudioTest.Tests
             // A black circle around the 1000 Hz point (index 7).
             int x7 = 7 * xPage / 28, y7 = yStart + TForm1.RL[7] * yPage / 60;
             Assert.True(Near(page, x7 + TForm1.PrintEllipse / 2, y7, c => c.R < 60 && c.G < 60 && c.B < 60));
+            // The page's Graphics belongs to the printer, which ends the page with it after the handler.
+            g.DrawLine(Pens.Black, 0, 0, 1, 1);
         }
 
         [Fact]
