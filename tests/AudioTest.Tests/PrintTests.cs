@@ -67,7 +67,7 @@ namespace AudioTest.Tests
         [Fact]
         public void StartPrintsOnePageOnTheChosenPrinterAndKeepsTheChoice()
         {
-            string output = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            string output = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             string[] before = Directory.Exists(output) ? Directory.GetFiles(output) : new string[0];
             TForm1.EG9 = "Practice Smith";
             TPrintForm form = OpenPrint();
