@@ -272,10 +272,11 @@ namespace AudioTest
             if (TForm1.WorkDir11.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir11);
             if (TForm1.WorkDir12.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir12);
 
-            // WorkDirIndex 0..11 selects WorkDir1..WorkDir12. Any other index falls back to the
-            // fixed default folder.
+            // WorkDirIndex 0..11 selects WorkDir1..WorkDir12, and -1 (a typed folder) keeps
+            // WorkDir. Any other index falls back to the fixed default folder.
             switch (TForm1.WorkDirIndex)
             {
+                case -1: break;
                 case 0: TForm1.WorkDir = TForm1.WorkDir1; break;
                 case 1: TForm1.WorkDir = TForm1.WorkDir2; break;
                 case 2: TForm1.WorkDir = TForm1.WorkDir3; break;
@@ -437,9 +438,10 @@ namespace AudioTest
             if (TForm1.WorkDir12.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir12);
 
             // An index outside the listed cases, or an empty slot, leaves WorkDir on this fallback
-            // folder.
+            // folder. A typed folder (-1) stays.
             switch (TForm1.WorkDirIndex)
             {
+                case -1: break;
                 case 0: TForm1.WorkDir = TForm1.WorkDir1; break;
                 case 1: TForm1.WorkDir = TForm1.WorkDir2; break;
                 case 2: TForm1.WorkDir = TForm1.WorkDir3; break;
@@ -460,14 +462,15 @@ namespace AudioTest
         }
 
         /// <summary>
-        /// Clears the slot given by the list position and then removes the item. SelectedIndex is
-        /// -1 when nothing is selected, so no slot is cleared in that case.
+        /// Clears the slot that holds the selected folder and then removes the item. Nothing is
+        /// selected when the folder was typed, so no slot is cleared in that case.
         /// </summary>
         private void MinButton_Click(System.Object sender, System.EventArgs e)
         {
             if (System.Windows.Forms.MessageBox.Show(TForm1.S50 + " " + ComboBoxDir.Text + " ?", TForm1.S50, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                switch (ComboBoxDir.SelectedIndex)
+                switch (Array.IndexOf(new string[] { TForm1.WorkDir1, TForm1.WorkDir2, TForm1.WorkDir3, TForm1.WorkDir4, TForm1.WorkDir5, TForm1.WorkDir6,
+                    TForm1.WorkDir7, TForm1.WorkDir8, TForm1.WorkDir9, TForm1.WorkDir10, TForm1.WorkDir11, TForm1.WorkDir12 }, ComboBoxDir.SelectedItem))
                 {
                     case 0: TForm1.WorkDir1 = ""; break;
                     case 1: TForm1.WorkDir2 = ""; break;
@@ -493,8 +496,10 @@ namespace AudioTest
 
         private void DirComboBox_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
-            // Becomes -1 when the operator types a path instead of choosing one.
-            TForm1.WorkDirIndex = ComboBoxDir.SelectedIndex;
+            // The slot of the chosen folder: the list leaves out empty slots, so a list position
+            // can differ from its slot. Becomes -1 when the operator types a path instead.
+            TForm1.WorkDirIndex = Array.IndexOf(new string[] { TForm1.WorkDir1, TForm1.WorkDir2, TForm1.WorkDir3, TForm1.WorkDir4, TForm1.WorkDir5, TForm1.WorkDir6,
+                TForm1.WorkDir7, TForm1.WorkDir8, TForm1.WorkDir9, TForm1.WorkDir10, TForm1.WorkDir11, TForm1.WorkDir12 }, ComboBoxDir.SelectedItem);
         }
 
         /// <summary>

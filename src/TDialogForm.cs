@@ -43,8 +43,7 @@ namespace AudioTest
 
         /// <summary>
         /// Puts the folder into the first empty slot of WorkDir1..WorkDir12 (shorter than two
-        /// characters, as PortLabel's list reads them). Every slot before it is filled, so the
-        /// slot's number is also its list index, which goes into WorkDirIndex.
+        /// characters, as PortLabel's list reads them). The slot's number goes into WorkDirIndex.
         /// </summary>
         private void OkButton_Click(object sender, EventArgs e)
         {

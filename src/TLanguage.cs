@@ -97,9 +97,7 @@ namespace AudioTest
                     TForm1.StrCorrectReaction = "Correcte reacties";
                     break;
 
-                // Language 2. This case has no assignment for StrRecordingDate, so that field
-                // keeps whatever value it held before this call. That may be the text of another
-                // language, or null if no other case has run yet.
+                // Language 2.
                 case 2: // duits
                     TForm1.StrNewInstallation = "Neue Installation. Bitte Konfiguration offnen";
                     TForm1.StrGridColor = "Grid Farbe";
@@ -152,6 +150,7 @@ namespace AudioTest
                     TForm1.StrLi = "L";
                     TForm1.StrReactionTime = "Reaktion (sek)";
                     TForm1.StrRecordingTime = "Aufnahme Zeit";
+                    TForm1.StrRecordingDate = "Aufnahme Datum";
                     // This text is identical to the one in case 1.
                     TForm1.StrAutoReactions = "Aantal correcte reacties die nodig zijn om naar een volgende frequentie te gaan.\nDrie is standaard bij het Hughson-Westlake protocol\nTwee is sneller.";
                     TForm1.StrSetupSoundTones = "Konfiguration Tone:";

@@ -40,13 +40,14 @@ namespace AudioTest
 			InitializeComponent();
 
 			// Three name patterns matching comboBox3 indexes 0..2. Input test7.adf with names Name
-			// and First gives test7.pdf, Name_First.pdf and Name_Firsttest7.pdf. Only the combined
-			// name has '/' replaced by '_'.
+			// and First gives test7.pdf, Name_First.pdf and Name_Firsttest7.pdf. The two names made
+			// from the patient's name have '/' replaced by '_'.
 			string partial1, partial2, FileN;
 			FileInfo inputFile = new FileInfo(TForm1.AudFileName);
 			partial1 = inputFile.Name;
 			partial1 = partial1.Replace(".adf", ".pdf");
 			partial2 = TForm1.PatientName.Trim()+"_"+TForm1.PatientFirstName.Trim()+".pdf";
+			partial2 = partial2.Replace("/","_");
 			FileN     = TForm1.PatientName.Trim()+"_"+TForm1.PatientFirstName.Trim()+partial1;
 			FileN = FileN.Replace("/","_");
 
@@ -135,13 +136,13 @@ namespace AudioTest
 			if (TForm1.TotalTime > 0)
 			{
 				graphics.DrawString(20, screenY*9/ybase, TForm1.StrRecordingTime, theFont, 36);
-				// Integer division splits milliseconds, e.g. 125000 → 0 h, 2 min, 5 sec.
+				// Integer division splits milliseconds, e.g. 125000 → 0 h, 2 min, 5 sec. Hours are
+				// shown as minutes, so 3725000 prints as "62 min 5 sec".
 				totHour = TForm1.TotalTime/3600000;
 				totMin = (TForm1.TotalTime - totHour*60*60*1000)/60000;
 				totSec = (TForm1.TotalTime - (totHour*60*60*1000 + totMin*60*1000))/1000;
 
-				// The "##" format prints nothing for zero, so 120000 ms shows as "2 min  sec".
-				string stod = totMin.ToString() + " min " + totSec.ToString("##") +" sec";
+				string stod = (totHour*60 + totMin).ToString() + " min " + totSec.ToString() +" sec";
 				graphics.DrawString(screenX/3, screenY*9/ybase, stod.ToString(), theFont, 36);
 			}
 
@@ -222,26 +223,25 @@ namespace AudioTest
 				Tekst = TForm1.StrTrialsTone;
 				Yas = screenY*35/ybase;
 				graphics.DrawString(Xspacing, Yas, Tekst, theFont, 36);
-				// Displayed as the stored value divided by 10, e.g. 35 → "3.5". With "##.##" a
-				// zero prints as an empty string.
-				Tekst = (TForm1.TrialsPerToneRe/10f).ToString("##.##");
+				// Displayed as the stored value divided by 10, e.g. 35 → "3.5" and 0 → "0".
+				Tekst = (TForm1.TrialsPerToneRe/10f).ToString("0.##");
 				graphics.DrawString(graphStartX, Yas, Tekst, theFont, 36);
-				Tekst = (TForm1.TrialsPerToneLi/10f).ToString("##.##");
+				Tekst = (TForm1.TrialsPerToneLi/10f).ToString("0.##");
 				graphics.DrawString(graphStartX + graphStepX, Yas, Tekst, theFont, 36);
 				TForm1.TrialsPerToneTot = (TForm1.TrialsPerToneRe + TForm1.TrialsPerToneLi)/2;
-				Tekst = (TForm1.TrialsPerToneTot/10f).ToString("##.##");
+				Tekst = (TForm1.TrialsPerToneTot/10f).ToString("0.##");
 				graphics.DrawString(graphStartX + 2*graphStepX, Yas, Tekst, theFont, 36);
 
 				Tekst = TForm1.StrReactionTime;
 				Yas = screenY*36/ybase;
 				graphics.DrawString(Xspacing, Yas, Tekst, theFont, 36);
 				// Divided by 1000 for display, e.g. 1250 → "1.25".
-				Tekst = (TForm1.MeanReactionTimeRe/1000f).ToString("##.##");
+				Tekst = (TForm1.MeanReactionTimeRe/1000f).ToString("0.##");
 				graphics.DrawString(graphStartX, Yas, Tekst, theFont, 36);
-				Tekst = (TForm1.MeanReactionTimeLi/1000f).ToString("##.##");
+				Tekst = (TForm1.MeanReactionTimeLi/1000f).ToString("0.##");
 				graphics.DrawString(graphStartX + graphStepX, Yas, Tekst, theFont, 36);
 				TForm1.MeanReactionTimeTot = (TForm1.MeanReactionTimeRe + TForm1.MeanReactionTimeLi)/2;
-				Tekst = (TForm1.MeanReactionTimeTot/1000f).ToString("##.##");
+				Tekst = (TForm1.MeanReactionTimeTot/1000f).ToString("0.##");
 				graphics.DrawString(graphStartX + 2*graphStepX, Yas, Tekst, theFont, 36);
 			}
 			// Layout used when no recording time is stored. A negative TotalTime prints neither
@@ -433,9 +433,9 @@ namespace AudioTest
 			{
 				if ((TForm1.RL[i] > 0) && (TForm1.RL[i] < 1255))
 				{
-					// Right-ear points are black-outlined, white-filled circles with a fixed
-					// 32-unit diameter, centred on the point.
-					graphics.DrawEllipse(i*screenX/28-16, Yas + TForm1.RL[i]*screenY/ybase -16, 32, 32, 7, LineStyle.Solid, PDFColor.Black, PDFColor.White, GraphicsMode.Draw);
+					// Right-ear points are black-outlined, white-filled circles centred on the
+					// point. The default size and thickness 12 give a 32-unit diameter and a 7-unit line.
+					graphics.DrawEllipse(i*screenX/28-TForm1.PDFEllipse*4/3, Yas + TForm1.RL[i]*screenY/ybase -TForm1.PDFEllipse*4/3, TForm1.PDFEllipse*8/3, TForm1.PDFEllipse*8/3, TForm1.PDFEllipseThickness*7/12, LineStyle.Solid, PDFColor.Black, PDFColor.White, GraphicsMode.Draw);
 				}
 			}
 
@@ -481,6 +481,7 @@ namespace AudioTest
 			partial1 = inputFile.Name;
 			partial1 = partial1.Replace(".adf", ".pdf");
 			partial2 = TForm1.PatientName.Trim()+"_"+TForm1.PatientFirstName.Trim()+".pdf";
+			partial2 = partial2.Replace("/","_");
 			FileN     = TForm1.PatientName.Trim()+"_"+TForm1.PatientFirstName.Trim()+partial1;
 			FileN = FileN.Replace("/","_");
 
@@ -507,7 +508,7 @@ namespace AudioTest
 			doc.Creator = "dbAutoTrack.PDFWriter";
 
 			SecurityManager security = new SecurityManager();
-			security.Encryption = Encryption.None;
+			security.Encryption = textBox2.Text.Trim().Length > 0 ? Encryption.AES256 : Encryption.None;
 			security.OwnerPassword = "owner";
 			security.UserPassword = textBox2.Text.ToString().Trim();
 			security.AllowCopy = true;
@@ -521,7 +522,17 @@ namespace AudioTest
 			fileName = textBox1.Text.ToString();
 
 			FileStream ps;
-			ps = new FileStream(fileName, FileMode.Create, FileAccess.Write);
+			try
+			{
+				ps = new FileStream(fileName, FileMode.Create, FileAccess.Write);
+			}
+			catch (IOException ex)
+			{
+				// The file is open in a viewer, or its folder does not exist.
+				this.Cursor = Cursors.Default;
+				MessageBox.Show(ex.Message);
+				return;
+			}
 
 			try
 			{
@@ -642,7 +653,8 @@ namespace AudioTest
 				cmenu.Items.Add(TForm1.StrEllipsePlus, null , new EventHandler(EllipseLargePlusButton_Click));
 				cmenu.Items.Add(TForm1.StrEllipseMin, null , new EventHandler(EllipseLargeMinButton_Click));
 
-				cmenu.Show(this,new System.Drawing.Point(SettingsButton.Left, e.Y+10)); 
+				cmenu.Closed += delegate { BeginInvoke(new MethodInvoker(cmenu.Dispose)); };
+				cmenu.Show(this,new System.Drawing.Point(SettingsButton.Left, SettingsButton.Top+e.Y+10)); 
 			}
 		}
 
@@ -694,6 +706,7 @@ namespace AudioTest
 			Pen pen = new Pen(kleur, (float)TForm1.PDFSignalThickness);
 
 			kleur =  TFuncties.kleur(TForm1.PDFGridColor);
+			pen.Dispose();
 			pen = new Pen(kleur, (float)TForm1.PDFGridThickness);
 
 			// With the 402 x 258 panel the three rows fall at 43, 128 and 213.
@@ -728,6 +741,7 @@ namespace AudioTest
 				pe.DrawEllipse(pprt, (panel1.Width/10-TForm1.PDFEllipse*2/3+panel1.Width*i/9), (panel1.Height/6-TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3), TForm1.PDFEllipse*4/3, TForm1.PDFEllipse*4/3);
 			}
 
+			penpdf.Dispose();
 			penpdf = new Pen(Color.Blue, (float)TForm1.PDFSignalThickness);
 
 			for (i=4; i<8; i++)
@@ -736,6 +750,9 @@ namespace AudioTest
 				pe.DrawLine(pprt, panel1.Width/10-TForm1.PDFEllipse*2/3+panel1.Width*i/9, panel1.Height/6-TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3, panel1.Width/10+TForm1.PDFEllipse*2/3+panel1.Width*i/9, panel1.Height/6+TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3);
 				pe.DrawLine(pprt, panel1.Width/10-TForm1.PDFEllipse/2+panel1.Width*i/9, panel1.Height/6+TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3, panel1.Width/10+TForm1.PDFEllipse*2/3+panel1.Width*i/9, panel1.Height/6-TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3);
 			}
+			pen.Dispose();
+			pprt.Dispose();
+			penpdf.Dispose();
 			pe.Dispose();
 		}
 

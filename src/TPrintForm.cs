@@ -75,10 +75,11 @@ namespace AudioTest
 
         /// <summary>
         /// Also wired to the printer list's double-click. The selection is saved after printing,
-        /// and the form closes either way.
+        /// and the form closes either way. With no printer selected nothing happens.
         /// </summary>
         private void OkButton_Click(object sender, System.EventArgs e)
         {
+            if (listBox1.SelectedIndex < 0) return;
             this.Cursor = Cursors.WaitCursor;
             PrintReport();
 
@@ -194,11 +195,11 @@ namespace AudioTest
                 g.DrawString(TForm1.StrRecordingTime, Tahoma14bold, Brushes.Black, marginLeft, yPage * 9 / 52);
 
                 // TotalTime is in milliseconds. 125000 gives hour 0, minute 2, second 5 and prints
-                // "2 min 5 sec"; hours are not part of the text.
+                // "2 min 5 sec"; hours are shown as minutes, so 3725000 prints "62 min 5 sec".
                 hour = TForm1.TotalTime / 3600000;
                 minute = (TForm1.TotalTime - (hour * 60 * 60 * 1000)) / 60000;
                 second = (TForm1.TotalTime - ( (hour * 60 * 60 * 1000) + (minute * 60 * 1000))) / 1000;
-                string txtt = minute.ToString() + " min " + second.ToString("##") + " sec";
+                string txtt = (hour * 60 + minute).ToString() + " min " + second.ToString() + " sec";
                 g.DrawString(txtt.ToString(), Tahoma14bold, Brushes.Black, xPage / 3, yPage * 9 / 52);
             }
 
@@ -796,14 +797,14 @@ namespace AudioTest
                     );
 
                 // Shown divided by 10: 25 prints as "2.5".
-                txt = (TForm1.TrialsPerToneRe / 10f).ToString("##.##");
+                txt = (TForm1.TrialsPerToneRe / 10f).ToString("0.##");
                 g.DrawString(txt,
                     Tahomabold,
                     Brushes.Black,
                     new System.Drawing.Point(woord4, ystart)
                     );
 
-                txt = (TForm1.TrialsPerToneLi / 10f).ToString("##.##");
+                txt = (TForm1.TrialsPerToneLi / 10f).ToString("0.##");
                 g.DrawString(txt,
                     Tahomabold,
                     Brushes.Black,
@@ -812,7 +813,7 @@ namespace AudioTest
 
                 // The average is taken on the unscaled values, then scaled like the ear columns.
                 TForm1.TrialsPerToneTot = (TForm1.TrialsPerToneRe + TForm1.TrialsPerToneLi) / 2;
-                txt = (TForm1.TrialsPerToneTot / 10f).ToString("##.##");
+                txt = (TForm1.TrialsPerToneTot / 10f).ToString("0.##");
                 g.DrawString(txt,
                     Tahomabold,
                     Brushes.Black,
@@ -828,14 +829,14 @@ namespace AudioTest
                     );
 
                 // Shown divided by 1000: 1234 prints as "1.23".
-                txt = (TForm1.MeanReactionTimeRe / 1000f).ToString("##.##");
+                txt = (TForm1.MeanReactionTimeRe / 1000f).ToString("0.##");
                 g.DrawString(txt,
                     Tahomabold,
                     Brushes.Black,
                     new System.Drawing.Point(woord4, ystart)
                     );
 
-                txt = (TForm1.MeanReactionTimeLi / 1000f).ToString("##.##");
+                txt = (TForm1.MeanReactionTimeLi / 1000f).ToString("0.##");
                 g.DrawString(txt,
                     Tahomabold,
                     Brushes.Black,
@@ -843,7 +844,7 @@ namespace AudioTest
                     );
 
                 TForm1.MeanReactionTimeTot = (TForm1.MeanReactionTimeRe + TForm1.MeanReactionTimeLi) / 2;
-                txt = (TForm1.MeanReactionTimeTot / 1000f).ToString("##.##");
+                txt = (TForm1.MeanReactionTimeTot / 1000f).ToString("0.##");
                 g.DrawString(txt,
                     Tahomabold,
                     Brushes.Black,
@@ -927,7 +928,8 @@ namespace AudioTest
                 cms.Items.Add(TForm1.StrEllipseMin, null, EllipseLargeMinButton_Click);
 
 
-                cms.Show(this, new Point(SettingsButton.Left, e.Y + 10));
+                cms.Closed += delegate { BeginInvoke(new MethodInvoker(cms.Dispose)); };
+                cms.Show(this, new Point(SettingsButton.Left, SettingsButton.Top + e.Y + 10));
             }
 
         }
@@ -1156,6 +1158,11 @@ namespace AudioTest
                 panel1.Height / 6 - TForm1.PrintEllipse / 2 + panel1.Height * temp[i] / 3);
             }
 
+            Thickness.Dispose();
+            Thickness1.Dispose();
+            Thickness2.Dispose();
+            Thickness3.Dispose();
+            Thickness4.Dispose();
             g.Dispose();
         }
 

@@ -11,11 +11,11 @@ using PdfSharp.Pdf;
 
 namespace dbAutoTrack.PDFWriter
 {
-    public enum Encryption { None }
+    public enum Encryption { None, AES256 }
 
     /// <summary>
-    /// Holds the document's access settings. Only Encryption.None exists, so nothing is encrypted
-    /// and the passwords and permissions are kept without effect.
+    /// Holds the document's access settings. With Encryption.None the passwords and permissions
+    /// have no effect; with AES256 the file is encrypted and needs the user password to open.
     /// </summary>
     public class SecurityManager
     {
@@ -62,6 +62,15 @@ namespace dbAutoTrack.PDFWriter
             pdf.Info.Title = Title ?? "";
             pdf.Info.Author = Author ?? "";
             pdf.Info.Creator = Creator ?? "";
+            if (SecurityManager != null && SecurityManager.Encryption == Encryption.AES256)
+            {
+                pdf.SecuritySettings.UserPassword = SecurityManager.UserPassword;
+                pdf.SecuritySettings.OwnerPassword = SecurityManager.OwnerPassword;
+                pdf.SecuritySettings.PermitExtractContent = SecurityManager.AllowCopy;
+                pdf.SecuritySettings.PermitModifyDocument = SecurityManager.AllowEdit;
+                pdf.SecuritySettings.PermitPrint = SecurityManager.AllowPrint;
+                pdf.SecurityHandler.SetEncryptionToV5();
+            }
             foreach (Page page in Pages)
             {
                 PdfPage pdfPage = pdf.AddPage();

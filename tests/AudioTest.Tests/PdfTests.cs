@@ -31,13 +31,14 @@ namespace AudioTest.Tests
         }
 
         /// <summary>Opens the PDF dialog for the loaded recording and presses Start; returns the file written.</summary>
-        string WriteReport(int nameChoice)
+        string WriteReport(int nameChoice, string password = "")
         {
             TForm1 main = new TForm1();
             main.Show();
             Ui.Pump(() => Form.ActiveForm == main);
             TPDFForm form = Ui.Open<TPDFForm>(Ui.Find<Button>(main, "buttonPDF"));
             Ui.Find<ComboBox>(form, "comboBox3").SelectedIndex = nameChoice;
+            Ui.Find<TextBox>(form, "textBox2").Text = password;
             string fileName = Ui.Find<TextBox>(form, "textBox1").Text;
             try
             {
@@ -82,6 +83,31 @@ namespace AudioTest.Tests
             Assert.True(File.Exists(Path.Combine(folder, "test7.pdf")));
             WriteReport(2);
             Assert.True(File.Exists(Path.Combine(folder, "Peeters_Annatest7.pdf")));
+        }
+
+        [Fact]
+        public void APasswordEncryptsTheReport()
+        {
+            Ui.Load(Ui.Recording, folder);
+            string file = WriteReport(1, "secret");
+
+            Assert.Contains("Incorrect password", Ui.Run("sh", "-c \"pdftotext '" + file + "' - 2>&1\""));
+            Assert.Contains("Peeters", Ui.Run("pdftotext", "-upw secret \"" + file + "\" -"));
+        }
+
+        [Fact]
+        public void StartShowsWhyTheFileCannotBeWrittenAndTheFormStaysUsable()
+        {
+            Ui.Load(Ui.Recording, folder);
+            TForm1 main = new TForm1();
+            main.Show();
+            Ui.Pump(() => Form.ActiveForm == main);
+            TPDFForm form = Ui.Open<TPDFForm>(Ui.Find<Button>(main, "buttonPDF"));
+            Ui.Find<TextBox>(form, "textBox1").Text = Path.Combine("missing", "report.pdf");
+
+            Assert.Contains("report.pdf", Ui.Answer("OK", Ui.Find<Button>(form, "StartButton").PerformClick));
+            Assert.Equal(Cursors.Default, form.Cursor);
+            Assert.False(form.IsDisposed);
         }
 
         /// <summary>The operators of the first page, each with its operands.</summary>

@@ -95,6 +95,17 @@ namespace AudioTest.Tests
         }
 
         [Fact]
+        public void WithNoPrinterStartPrintsNothingAndTheFormStaysOpen()
+        {
+            TPrintForm form = OpenPrint();
+            Ui.Find<ListBox>(form, "listBox1").Items.Clear();
+            Ui.Find<Button>(form, "StartButton").PerformClick();
+
+            Assert.False(form.IsDisposed);
+            Assert.Equal(Cursors.Default, form.Cursor);
+        }
+
+        [Fact]
         public void TheSettingsMenuKeepsItsFloorsAndStepsAndDefaultRestores()
         {
             TPrintForm form = OpenPrint();

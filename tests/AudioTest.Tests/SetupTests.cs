@@ -170,22 +170,36 @@ namespace AudioTest.Tests
         }
 
         [Fact]
-        public void MinusClearsTheSelectedSlotOnlyAfterYes()
+        public void MinusClearsTheSlotOfTheSelectedFolderOnlyAfterYes()
         {
-            TForm1.WorkDir2 = Ui.TempFolder();
+            // Slot 2 is empty, so the third slot's folder is the second in the list.
+            TForm1.WorkDir3 = Ui.TempFolder();
             PortLabel setup = Ui.OpenSetup(out TForm1 main);
             ComboBox box = Ui.Find<ComboBox>(setup, "ComboBoxDir");
             box.SelectedIndex = 1;
-            Assert.Equal(1, TForm1.WorkDirIndex);
+            Assert.Equal(2, TForm1.WorkDirIndex);
             Button minus = Ui.Find<Button>(setup, "buttonMin");
 
-            Assert.Equal("Delete " + TForm1.WorkDir2 + " ?", Ui.Answer("No", minus.PerformClick));
-            Assert.NotEqual("", TForm1.WorkDir2);
+            Assert.Equal("Delete " + TForm1.WorkDir3 + " ?", Ui.Answer("No", minus.PerformClick));
+            Assert.NotEqual("", TForm1.WorkDir3);
             Assert.Equal(2, box.Items.Count);
 
             Ui.Answer("Yes", minus.PerformClick);
-            Assert.Equal("", TForm1.WorkDir2);
+            Assert.Equal("", TForm1.WorkDir3);
             Assert.Equal(new object[] { TForm1.WorkDir1 }, box.Items.Cast<object>().ToArray());
+        }
+
+        [Fact]
+        public void ATypedFolderStaysWhenSetupIsOpenedAgain()
+        {
+            string folder = Ui.TempFolder();
+            TForm1.WorkDirIndex = -1;
+            TForm1.WorkDir = folder;
+            PortLabel setup = Ui.OpenSetup(out TForm1 main);
+            Assert.Equal(folder, Ui.Find<ComboBox>(setup, "ComboBoxDir").Text);
+            Ui.Find<Button>(setup, "buttonCancel").PerformClick();
+
+            Assert.Equal(folder, TForm1.WorkDir);
         }
     }
 }
