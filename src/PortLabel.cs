@@ -237,7 +237,7 @@ namespace AudioTest
             if (TForm1.Interfacing == 3) radioButtonXML.Checked = true;
             if (TForm1.Interfacing == 4) radioButtonDataTxt.Checked = true;
   
-            comboBoxComport.Text = TForm1.CMPRT.ToString();
+            comboBoxComport.Text = TForm1.CMPRT;
 
             TimeTextBox.Text = TForm1.TimePuls.ToString();
 
@@ -362,7 +362,7 @@ namespace AudioTest
             ActiveForm.Close();
         }
 
-        private void radioButton6_CheckedChanged(object sender, System.EventArgs e)
+        private void radioButtonArguments_CheckedChanged(object sender, System.EventArgs e)
         {
 
         }
@@ -424,18 +424,18 @@ namespace AudioTest
                 else Application.DoEvents() ;
             }
             ComboBoxDir.Items.Clear();
-            if (TForm1.WorkDir1.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir1);
-            if (TForm1.WorkDir2.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir2);
-            if (TForm1.WorkDir3.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir3);
-            if (TForm1.WorkDir4.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir4);
-            if (TForm1.WorkDir5.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir5);
-            if (TForm1.WorkDir6.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir6);
-            if (TForm1.WorkDir7.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir7);
-            if (TForm1.WorkDir8.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir8);
-            if (TForm1.WorkDir9.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir9);
-            if (TForm1.WorkDir10.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir10);
-            if (TForm1.WorkDir11.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir11);
-            if (TForm1.WorkDir12.ToString().Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir12);
+            if (TForm1.WorkDir1.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir1);
+            if (TForm1.WorkDir2.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir2);
+            if (TForm1.WorkDir3.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir3);
+            if (TForm1.WorkDir4.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir4);
+            if (TForm1.WorkDir5.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir5);
+            if (TForm1.WorkDir6.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir6);
+            if (TForm1.WorkDir7.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir7);
+            if (TForm1.WorkDir8.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir8);
+            if (TForm1.WorkDir9.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir9);
+            if (TForm1.WorkDir10.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir10);
+            if (TForm1.WorkDir11.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir11);
+            if (TForm1.WorkDir12.Length > 1) ComboBoxDir.Items.Add(TForm1.WorkDir12);
 
             // An index outside the listed cases, or an empty slot, leaves WorkDir on this fallback
             // folder. A typed folder (-1) stays.
@@ -563,8 +563,6 @@ namespace AudioTest
         /// </summary>
         private void OkButton_Click(object sender, EventArgs e)
         {
-            int gg=comboBoxComport.SelectedIndex;
-            object n5 = comboBoxComport.SelectedItem;
             TForm1.CMPRT = comboBoxComport.Text;
 
             try
@@ -659,7 +657,7 @@ namespace AudioTest
                 }
                 catch
                 {
-                    System.Windows.Forms.MessageBox.Show("Directory " + ComboBoxDir.Text.ToString() + " could not be created");
+                    System.Windows.Forms.MessageBox.Show("Directory " + ComboBoxDir.Text + " could not be created");
                 }
             }
 
@@ -672,7 +670,7 @@ namespace AudioTest
         /// Rebuilds the port list on click. A name longer than four characters that does not end in
         /// a digit loses its last character. "COM3" and "COM15" are added unchanged.
         /// </summary>
-        private void comboBox1_MouseClick(object sender, MouseEventArgs e)
+        private void comboBoxComport_MouseClick(object sender, MouseEventArgs e)
         {
             string[] ports = SerialPort.GetPortNames();
 
@@ -889,7 +887,7 @@ namespace AudioTest
             this.comboBoxComport.Name = "comboBoxComport";
             this.comboBoxComport.Size = new System.Drawing.Size(161, 37);
             this.comboBoxComport.TabIndex = 2;
-            this.comboBoxComport.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBox1_MouseClick);
+            this.comboBoxComport.MouseClick += new System.Windows.Forms.MouseEventHandler(this.comboBoxComport_MouseClick);
             // 
             // buttonCancel
             // 
@@ -974,7 +972,7 @@ namespace AudioTest
             this.radioButtonArguments.TabIndex = 2;
             this.radioButtonArguments.Text = "Arguments";
             this.radioButtonArguments.UseVisualStyleBackColor = true;
-            this.radioButtonArguments.CheckedChanged += new System.EventHandler(this.radioButton6_CheckedChanged);
+            this.radioButtonArguments.CheckedChanged += new System.EventHandler(this.radioButtonArguments_CheckedChanged);
             // 
             // radioButtonXML
             // 
