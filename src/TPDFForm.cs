@@ -90,7 +90,7 @@ namespace AudioTest
 		/// <summary>
 		/// Draws the whole report on one page and adds it to doc only after all drawing is done.
 		/// </summary>
-		private void Printen50(Document doc, int mode)
+		private void Printen(Document doc, int mode)
 		{
 			int i, j, times;
 			float screenX, screenY, Yas, graphStartX, graphStepX, Xspacing;
@@ -109,7 +109,7 @@ namespace AudioTest
 			// On the 2000-unit width the Re, Li and Tot columns fall at 600, 766.7 and 933.3.
 			graphStartX = 9*screenX/30;
 			graphStepX = screenX/12;
-			DateTime a  = DateTime.Now;
+			DateTime now = DateTime.Now;
 
 			TFuncties.MeanDecibelsReLiBepalen();
 
@@ -117,7 +117,7 @@ namespace AudioTest
 			// Text rows are screenY/48 = 62.5 units apart, so row 4 starts at 250.
 			int ybase = 48;
 
-			graphics.DrawString(screenX*2/3, screenY/ybase, a.ToString(), theFont, 36);
+			graphics.DrawString(screenX*2/3, screenY/ybase, now.ToString(), theFont, 36);
 			graphics.DrawString(screenX/3, screenY/20, TForm1.S406, theFont, 72);
          
 			graphics.DrawString(20, screenY*4/ybase, TForm1.S400, theFont, 36);
@@ -142,8 +142,8 @@ namespace AudioTest
 				totMin = (TForm1.TotalTime - totHour*60*60*1000)/60000;
 				totSec = (TForm1.TotalTime - (totHour*60*60*1000 + totMin*60*1000))/1000;
 
-				string stod = (totHour*60 + totMin).ToString() + " min " + totSec.ToString() +" sec";
-				graphics.DrawString(screenX/3, screenY*9/ybase, stod.ToString(), theFont, 36);
+				string duration = (totHour*60 + totMin).ToString() + " min " + totSec.ToString() +" sec";
+				graphics.DrawString(screenX/3, screenY*9/ybase, duration, theFont, 36);
 			}
 
 			graphics.DrawString(2*screenX/9, 35*screenY/160, TForm1.S290, theFont, 40);
@@ -400,7 +400,7 @@ namespace AudioTest
 			{
 				if ((TForm1.RL[i] > 0) && (TForm1.RL[i] < 1255))
 				{
-					if ((TForm1.RL[i] > 0) && (TForm1.RL[i] < 1255)) break;
+					break;
 				}
 			}
 			// From here ybase is the vertical scale of the curves, not the text row count. A value
@@ -412,19 +412,19 @@ namespace AudioTest
 			begin = i;
 			// Index 0 is never plotted; begin is raised to 1 when the first valid value is at 0.
 			if (begin == 0) begin = 1;
-			int st22 = begin;
+			int previous = begin;
 			// Point i sits at x = i*2000/28. Odd indexes fall on the frequency lines (1 → 125 Hz,
 			// 13 → 8000 Hz), and even indexes 6 to 12 fall on the dotted or dashed lines between
 			// them. RL and LL need at least 14 entries.
 			for (i=begin; i<14; i++)
 			{
 				// Each valid value is joined to the previous valid one, so out-of-range values are
-				// bridged, not broken. The first pass draws a zero-length segment because st22
+				// bridged, not broken. The first pass draws a zero-length segment because previous
 				// still equals begin.
 				if ((TForm1.RL[i] > 0) && (TForm1.RL[i] < 1255))
 				{
-					graphics.DrawLine(st22*screenX/28, Yas + TForm1.RL[st22]*screenY/ybase, i*screenX/28, Yas + TForm1.RL[i]*screenY/ybase, PDFSignalThickness, LineStyle.Solid, kleurR);
-					st22 = i;
+					graphics.DrawLine(previous*screenX/28, Yas + TForm1.RL[previous]*screenY/ybase, i*screenX/28, Yas + TForm1.RL[i]*screenY/ybase, PDFSignalThickness, LineStyle.Solid, kleurR);
+					previous = i;
 				}
 			}
 			// Markers are drawn after the whole curve so they sit on top of the red lines.
@@ -450,14 +450,14 @@ namespace AudioTest
 			}
 			begin = i;
 			if (begin == 0) begin = 1;
-			st22 = begin;
+			previous = begin;
 
 			for (i=begin; i<14; i++)
 			{
 				if ((TForm1.LL[i] > 0) && (TForm1.LL[i] < 1255))
 				{
-					graphics.DrawLine(screenX/2+st22*screenX/28, Yas + TForm1.LL[st22]*screenY/ybase, screenX/2+i*screenX/28, Yas + TForm1.LL[i]*screenY/ybase, PDFSignalThickness, LineStyle.Solid, kleurR);
-					st22 = i;
+					graphics.DrawLine(screenX/2+previous*screenX/28, Yas + TForm1.LL[previous]*screenY/ybase, screenX/2+i*screenX/28, Yas + TForm1.LL[i]*screenY/ybase, PDFSignalThickness, LineStyle.Solid, kleurR);
+					previous = i;
 				}
 			}
 			for (i=begin; i<14; i++)
@@ -510,16 +510,16 @@ namespace AudioTest
 			SecurityManager security = new SecurityManager();
 			security.Encryption = textBox2.Text.Trim().Length > 0 ? Encryption.AES256 : Encryption.None;
 			security.OwnerPassword = "owner";
-			security.UserPassword = textBox2.Text.ToString().Trim();
+			security.UserPassword = textBox2.Text.Trim();
 			security.AllowCopy = true;
 			security.AllowEdit = true;
 			security.AllowPrint = true;
 			doc.SecurityManager = security;
   
-			Printen50(doc, 3);
+			Printen(doc, 3);
 			// textBox1 is filled with a bare file name, so the PDF goes to the current working
 			// directory. FileMode.Create overwrites an existing file.
-			fileName = textBox1.Text.ToString();
+			fileName = textBox1.Text;
 
 			FileStream ps;
 			try
@@ -683,7 +683,7 @@ namespace AudioTest
 			this.Update();
 		}
 
-		private void APDFForm_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
+		private void TPDFForm_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			int i = 0;
 
@@ -695,19 +695,14 @@ namespace AudioTest
 			pictureBox1.Height = panel1.Height;
 			Graphics pe = pictureBox1.CreateGraphics();
 
-			Color kleur = new Color();
-			kleur = panel1.BackColor;
+			Color kleur = panel1.BackColor;
 			SolidBrush solidBrush =  new SolidBrush(kleur);
 			Rectangle rect = new Rectangle(0, 0, panel1.Width, panel1.Height);
 			pe.FillRectangle(solidBrush, rect);
 			solidBrush.Dispose();
 
-			kleur =  Color.Red;
-			Pen pen = new Pen(kleur, (float)TForm1.PDFSignalThickness);
-
 			kleur =  TFuncties.kleur(TForm1.PDFGridColor);
-			pen.Dispose();
-			pen = new Pen(kleur, (float)TForm1.PDFGridThickness);
+			Pen pen = new Pen(kleur, TForm1.PDFGridThickness);
 
 			// With the 402 x 258 panel the three rows fall at 43, 128 and 213.
 			for (i = 0; i < 3; i++)
@@ -730,28 +725,28 @@ namespace AudioTest
 			kleur =  Color.Black;
 			// Marker sizes follow the settings. Thickness 12 gives an 8-wide pen, and PDFEllipse
 			// 12 gives a 16-unit circle.
-			Pen pprt = new Pen(kleur, (float)(TForm1.PDFEllipseThickness*2/3));
-			Pen penpdf = new Pen(Color.Red, (float)TForm1.PDFSignalThickness);
+			Pen markerPen = new Pen(kleur, TForm1.PDFEllipseThickness*2/3);
+			Pen penpdf = new Pen(Color.Red, TForm1.PDFSignalThickness);
 
 			// Red segments with circles at points 0..3. The blue part with crosses covers points
 			// 4..7.
 			for (i = 0; i<4; i++)
 			{
 				pe.DrawLine(penpdf, (panel1.Width/10+panel1.Width*i /9), (panel1.Height/6+panel1.Height*HL[i]/3), (panel1.Width/10+panel1.Width*(i+1) /9), (panel1.Height/6+panel1.Height*HL [i+1]/3));
-				pe.DrawEllipse(pprt, (panel1.Width/10-TForm1.PDFEllipse*2/3+panel1.Width*i/9), (panel1.Height/6-TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3), TForm1.PDFEllipse*4/3, TForm1.PDFEllipse*4/3);
+				pe.DrawEllipse(markerPen, (panel1.Width/10-TForm1.PDFEllipse*2/3+panel1.Width*i/9), (panel1.Height/6-TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3), TForm1.PDFEllipse*4/3, TForm1.PDFEllipse*4/3);
 			}
 
 			penpdf.Dispose();
-			penpdf = new Pen(Color.Blue, (float)TForm1.PDFSignalThickness);
+			penpdf = new Pen(Color.Blue, TForm1.PDFSignalThickness);
 
 			for (i=4; i<8; i++)
 			{
 				pe.DrawLine(penpdf, panel1.Width/10+panel1.Width*i/9, panel1.Height/6+panel1.Height*HL[i]/3,panel1.Width/10+panel1.Width*(i+1)/9, panel1.Height/6+panel1.Height*HL[i+1]/3);
-				pe.DrawLine(pprt, panel1.Width/10-TForm1.PDFEllipse*2/3+panel1.Width*i/9, panel1.Height/6-TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3, panel1.Width/10+TForm1.PDFEllipse*2/3+panel1.Width*i/9, panel1.Height/6+TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3);
-				pe.DrawLine(pprt, panel1.Width/10-TForm1.PDFEllipse/2+panel1.Width*i/9, panel1.Height/6+TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3, panel1.Width/10+TForm1.PDFEllipse*2/3+panel1.Width*i/9, panel1.Height/6-TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3);
+				pe.DrawLine(markerPen, panel1.Width/10-TForm1.PDFEllipse*2/3+panel1.Width*i/9, panel1.Height/6-TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3, panel1.Width/10+TForm1.PDFEllipse*2/3+panel1.Width*i/9, panel1.Height/6+TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3);
+				pe.DrawLine(markerPen, panel1.Width/10-TForm1.PDFEllipse/2+panel1.Width*i/9, panel1.Height/6+TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3, panel1.Width/10+TForm1.PDFEllipse*2/3+panel1.Width*i/9, panel1.Height/6-TForm1.PDFEllipse*2/3+panel1.Height*HL[i]/3);
 			}
 			pen.Dispose();
-			pprt.Dispose();
+			markerPen.Dispose();
 			penpdf.Dispose();
 			pe.Dispose();
 		}
@@ -969,7 +964,7 @@ namespace AudioTest
 			this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.Name = "TPDFForm";
 			this.Text = "      PDF Audiometrie";
-			this.Paint += new System.Windows.Forms.PaintEventHandler(this.APDFForm_Paint);
+			this.Paint += new System.Windows.Forms.PaintEventHandler(this.TPDFForm_Paint);
 			this.panel1.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
 			this.ResumeLayout(false);
