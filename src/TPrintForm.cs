@@ -86,7 +86,6 @@ namespace AudioTest
             TForm1.PrinterKeuze = listBox1.SelectedIndex;
             this.Cursor = Cursors.Default;
             this.Close();
-            return;
         }
 
         /// <summary>
@@ -107,8 +106,6 @@ namespace AudioTest
             // Print returns only after the page has been rendered, so the caller's wait cursor
             // covers the whole job.
             printDocument1.Print();
-
-            return;
         }
 
         /// <summary>
@@ -121,70 +118,38 @@ namespace AudioTest
         {
 
             int xPage, yPage, i;
-            int j0;
             int yStart = 0;
             
             Graphics g = e.Graphics;
             xPage = e.PageSettings.Bounds.Width;
             yPage = e.PageSettings.Bounds.Height;
-            j0 = xPage / 60;
             yStart = yPage / 42;
 
             int marginLeft = 20;
-            int Rmean = 0;
-            int Lmean = 0;
 
-            int aantal = 0;
-            for (i = 0; i < 14; i++)
-                if (TForm1.RL[i] < (int)1250 && TForm1.RL[i] > 0)
-                {
-                   Rmean += TForm1.RL[i] - 3; ;
-                    aantal++;
-                }
-            if (aantal == 0)
-                aantal = 1;
-            Rmean *= 5;
-            Rmean /= aantal;
+            Font font = new Font("Arial", 20);
+            g.DrawString(TForm1.S406, font, Brushes.Black, xPage/3, yStart);
 
-
-
-            aantal = 0;
-            for (i = 0; i < 14; i++)
-                if (TForm1.LL[i] < (int)1250 && TForm1.LL[i] > 0)
-                {
-                    Lmean += (int)TForm1.LL[i] - 3; ;
-                    aantal++;
-                }
-            if (aantal == 0)
-                aantal = 1;
-            Lmean *= 5;
-            Lmean /= aantal;
-
-
-
-            Font Tahoma14bold = new Font("Arial", 20);
-            g.DrawString(TForm1.S406, Tahoma14bold, Brushes.Black, xPage/3, yStart);
-
-            Tahoma14bold = new Font("Arial", 11);
+            font = new Font("Arial", 11);
             DateTime dateValue = DateTime.Now;
             // This is the time of printing, not of the recording, formatted by the current
             // culture.
-            g.DrawString(dateValue.ToString(), Tahoma14bold, Brushes.Black, xPage * 2 / 3, yPage / 40);
+            g.DrawString(dateValue.ToString(), font, Brushes.Black, xPage * 2 / 3, yPage / 40);
 
-            g.DrawString(TForm1.S400, Tahoma14bold, Brushes.Black, marginLeft, yPage * 4 / 52);
-            g.DrawString(TForm1.S401, Tahoma14bold, Brushes.Black, marginLeft, yPage * 5 / 52);
-            g.DrawString(TForm1.S402, Tahoma14bold, Brushes.Black, marginLeft, yPage * 6 / 52);
-            g.DrawString(TForm1.S403, Tahoma14bold, Brushes.Black, marginLeft, yPage * 7 / 52);
+            g.DrawString(TForm1.S400, font, Brushes.Black, marginLeft, yPage * 4 / 52);
+            g.DrawString(TForm1.S401, font, Brushes.Black, marginLeft, yPage * 5 / 52);
+            g.DrawString(TForm1.S402, font, Brushes.Black, marginLeft, yPage * 6 / 52);
+            g.DrawString(TForm1.S403, font, Brushes.Black, marginLeft, yPage * 7 / 52);
 
 
-            g.DrawString(TForm1.PatientName, Tahoma14bold, Brushes.Black, xPage / 3, yPage * 4 / 52);
-            g.DrawString(TForm1.PatientFirstName, Tahoma14bold, Brushes.Black, xPage / 3, yPage * 5 / 52);
-            g.DrawString(TForm1.PatientBirthDate, Tahoma14bold, Brushes.Black, xPage / 3, yPage * 6 / 52);
-            g.DrawString(TForm1.PatientDossier, Tahoma14bold, Brushes.Black, xPage / 3, yPage * 7 / 52);
+            g.DrawString(TForm1.PatientName, font, Brushes.Black, xPage / 3, yPage * 4 / 52);
+            g.DrawString(TForm1.PatientFirstName, font, Brushes.Black, xPage / 3, yPage * 5 / 52);
+            g.DrawString(TForm1.PatientBirthDate, font, Brushes.Black, xPage / 3, yPage * 6 / 52);
+            g.DrawString(TForm1.PatientDossier, font, Brushes.Black, xPage / 3, yPage * 7 / 52);
 
 
             string txt = TForm1.StrRecordingDate + ": " + TForm1.RecordDate.ToString();
-            g.DrawString(txt, Tahoma14bold, Brushes.Black, marginLeft, yPage * 8 / 52);
+            g.DrawString(txt, font, Brushes.Black, marginLeft, yPage * 8 / 52);
             int hour = 0;
             int minute = 0;
             int second = 0;
@@ -192,41 +157,41 @@ namespace AudioTest
             // PrintTable chooses the full table.
             if (TForm1.TotalTime > 0)
             {
-                g.DrawString(TForm1.StrRecordingTime, Tahoma14bold, Brushes.Black, marginLeft, yPage * 9 / 52);
+                g.DrawString(TForm1.StrRecordingTime, font, Brushes.Black, marginLeft, yPage * 9 / 52);
 
                 // TotalTime is in milliseconds. 125000 gives hour 0, minute 2, second 5 and prints
                 // "2 min 5 sec"; hours are shown as minutes, so 3725000 prints "62 min 5 sec".
                 hour = TForm1.TotalTime / 3600000;
                 minute = (TForm1.TotalTime - (hour * 60 * 60 * 1000)) / 60000;
                 second = (TForm1.TotalTime - ( (hour * 60 * 60 * 1000) + (minute * 60 * 1000))) / 1000;
-                string txtt = (hour * 60 + minute).ToString() + " min " + second.ToString() + " sec";
-                g.DrawString(txtt.ToString(), Tahoma14bold, Brushes.Black, xPage / 3, yPage * 9 / 52);
+                string duration = (hour * 60 + minute).ToString() + " min " + second.ToString() + " sec";
+                g.DrawString(duration, font, Brushes.Black, xPage / 3, yPage * 9 / 52);
             }
 
 
 
-            Tahoma14bold = new Font("Arial", 14);
-            g.DrawString(TForm1.S290, Tahoma14bold, Brushes.Black, xPage * 18 / 90, yPage*33/160);
-            g.DrawString(TForm1.S300, Tahoma14bold, Brushes.Black, xPage * 64 / 90, yPage*33/160);
-            g.DrawString(TForm1.S731, Tahoma14bold, Brushes.Black, marginLeft, yPage * 129 / 160);
+            font = new Font("Arial", 14);
+            g.DrawString(TForm1.S290, font, Brushes.Black, xPage * 18 / 90, yPage*33/160);
+            g.DrawString(TForm1.S300, font, Brushes.Black, xPage * 64 / 90, yPage*33/160);
+            g.DrawString(TForm1.S731, font, Brushes.Black, marginLeft, yPage * 129 / 160);
 
-            Tahoma14bold = new Font("Arial", 11);
+            font = new Font("Arial", 11);
 
             string tone1 = TForm1.StrTone + " " + TForm1.StrContinu + " " + TForm1.TimePuls.ToString() + " ms";
             string tone2 = TForm1.StrTone + "   " + TForm1.LoadedPulsCount.ToString() + "  , " + TForm1.StrPulsedTone+" " + TForm1.LoadedPulsMs + " ms,   " + TForm1.LoadedPulsPauseMs.ToString() + " ms pause";
             // 10 prints a fixed English text, 1 prints tone1, and any other value prints the
             // pulsed description tone2.
             if (TForm1.LoadedContinuous == 10)
-                g.DrawString("Continuous tone", Tahoma14bold, Brushes.Black, marginLeft, yPage * 124 / 160);
+                g.DrawString("Continuous tone", font, Brushes.Black, marginLeft, yPage * 124 / 160);
             else
             {
                 if (TForm1.LoadedContinuous == 1)
                 {
-                    g.DrawString(tone1, Tahoma14bold, Brushes.Black, marginLeft, yPage * 124 / 160);
+                    g.DrawString(tone1, font, Brushes.Black, marginLeft, yPage * 124 / 160);
                 }
                 else
                 {
-                    g.DrawString(tone2, Tahoma14bold, Brushes.Black, marginLeft, yPage * 124 / 160);
+                    g.DrawString(tone2, font, Brushes.Black, marginLeft, yPage * 124 / 160);
                 }
 
             }
@@ -296,30 +261,30 @@ namespace AudioTest
             // step by 9/400 of the page height: on 1100 they land at 913, 937, 962, 987, 1012 and
             // 1036, above the footer at 1072.
             if (txt1.Length > 0 && txt1.Contains("temp") == false)
-                g.DrawString(txt1, Tahoma14bold, Brushes.Black, marginLeft, yPage * 332 / 400);
+                g.DrawString(txt1, font, Brushes.Black, marginLeft, yPage * 332 / 400);
 
             if (txt2.Length > 0 && txt2.Contains("temp") == false)
-            g.DrawString(txt2, Tahoma14bold, Brushes.Black, marginLeft, yPage * 341 / 400);
+            g.DrawString(txt2, font, Brushes.Black, marginLeft, yPage * 341 / 400);
 
             if (txt3.Length > 0 && txt3.Contains("temp") == false)
-            g.DrawString(txt3, Tahoma14bold, Brushes.Black, marginLeft, yPage * 350 / 400);
+            g.DrawString(txt3, font, Brushes.Black, marginLeft, yPage * 350 / 400);
 
             if (txt4.Length > 0 && txt4.Contains("temp") == false)
-                g.DrawString(txt4, Tahoma14bold, Brushes.Black, marginLeft, yPage * 359 / 400);
+                g.DrawString(txt4, font, Brushes.Black, marginLeft, yPage * 359 / 400);
 
             if (txt5.Length > 0 && txt5.Contains("temp") == false)
-            g.DrawString(txt5, Tahoma14bold, Brushes.Black, marginLeft, yPage * 368 / 400);
+            g.DrawString(txt5, font, Brushes.Black, marginLeft, yPage * 368 / 400);
 
             if (txt6.Length > 0 && txt6.Contains("temp") == false)
-            g.DrawString(txt6, Tahoma14bold, Brushes.Black, marginLeft, yPage * 377 / 400);
+            g.DrawString(txt6, font, Brushes.Black, marginLeft, yPage * 377 / 400);
 
             txt = TForm1.S750 + " " + TForm1.SG15;
-            g.DrawString(txt, Tahoma14bold, Brushes.Black, marginLeft, yPage * 390 / 400);
+            g.DrawString(txt, font, Brushes.Black, marginLeft, yPage * 390 / 400);
 
             txt = "http://www.audiometry-vendor.example";
-            Tahoma14bold = new Font("Arial", 8);
+            font = new Font("Arial", 8);
             // Printed at 8 pt on the footer's baseline, starting at four fifths of the width.
-            g.DrawString(txt, Tahoma14bold, Brushes.Black, xPage * 4 / 5, yPage * 390 / 400);
+            g.DrawString(txt, font, Brushes.Black, xPage * 4 / 5, yPage * 390 / 400);
 
             // Grid and table are drawn before the curves because later drawing covers earlier
             // drawing. Moving these calls below would put grid lines over the curves.
@@ -328,11 +293,11 @@ namespace AudioTest
 
             // Pen widths use the same page units as the coordinates, so a thickness of 6 is six
             // hundredths of an inch.
-            Pen Thickness =
-                   new Pen(Color.Red, Convert.ToInt32(TForm1.PrintSignalThickness));
+            Pen redPen =
+                   new Pen(Color.Red, TForm1.PrintSignalThickness);
 
-            Pen Thickness1 =
-                   new Pen(Color.Black, Convert.ToInt32(TForm1.PrintEllipseThickness));
+            Pen markerPen =
+                   new Pen(Color.Black, TForm1.PrintEllipseThickness);
 
 
             // Curves share the grid's top edge: yStart is the same yPage * 34 / 160 that PrintGrid
@@ -342,27 +307,26 @@ namespace AudioTest
             // - 3) * 5. A value of 3 sits on 0 dB, 1 on -10 dB and 20 on 85 dB. On an 1100-high
             // page, value 3 gives 233 + 55 = 288, while the 0 dB row is at 233 + 366 * 15 / 100 =
             // 287. Integer division causes that one-unit drift.
-            int a = 60;
+            int ybase = 60;
             i = 0;
-            int new_i = 0;
+            int previous = 0;
             // Finds the first index from 0 to 12 whose value lies strictly between 0 and 1255. If
             // none does, i ends at 13 and no segment is drawn.
             while (i < 13)
             {
                 if (TForm1.RL[i] > 0 && TForm1.RL[i] < 1255)
-                    if (TForm1.RL[i] > 0 && TForm1.RL[i] < 1255)
-                    {
-                        break;
-                    }
+                {
+                    break;
+                }
                 i++;
             }
 
             // The start is raised to at least 1, so index 0 never joins the line. When the loop
             // below reaches the first valid index, its first segment runs from that point to
             // itself and has zero length.
-            new_i = i;
-            if (new_i == 0)
-                new_i = 1;
+            previous = i;
+            if (previous == 0)
+                previous = 1;
             // Invalid entries are skipped, and the next segment bridges from the last valid index,
             // so a gap never breaks the curve. x = i * xPage / 28 puts the odd indices 1 to 13 on
             // PrintGrid's seven frequency lines.
@@ -372,13 +336,13 @@ namespace AudioTest
                 if (TForm1.RL[i] > 0 && TForm1.RL[i] < 1255)
                 {
 
-                    g.DrawLine(Thickness,
-                    new_i * xPage / 28,
-                    yStart + (TForm1.RL[new_i] * yPage / a),
+                    g.DrawLine(redPen,
+                    previous * xPage / 28,
+                    yStart + (TForm1.RL[previous] * yPage / ybase),
                     i * xPage / 28,
-                    yStart + (TForm1.RL[i] * yPage / a)
+                    yStart + (TForm1.RL[i] * yPage / ybase)
                     );
-                    new_i = i;
+                    previous = i;
                 }
             }
 
@@ -389,30 +353,29 @@ namespace AudioTest
             {
 
                 if (TForm1.RL[i] > 0 && TForm1.RL[i] < 1255)
-                    g.DrawEllipse(Thickness1,
+                    g.DrawEllipse(markerPen,
                         i * xPage / 28 - TForm1.PrintEllipse / 2,
-                        yStart + (TForm1.RL[i] * yPage / a) - TForm1.PrintEllipse / 2,
+                        yStart + (TForm1.RL[i] * yPage / ybase) - TForm1.PrintEllipse / 2,
                         TForm1.PrintEllipse, TForm1.PrintEllipse);
             }
 
-            Pen Thickness2 =
-                  new Pen(Color.Blue, Convert.ToInt32(TForm1.PrintSignalThickness));
+            Pen bluePen =
+                  new Pen(Color.Blue, TForm1.PrintSignalThickness);
 
 
             i = 0;
-            new_i = 0;
+            previous = 0;
             while (i < 13)
             {
                 if (TForm1.LL[i] > 0 && TForm1.LL[i] < 1255)
-                    if (TForm1.LL[i] > 0 && TForm1.LL[i] < 1255)
-                    {
-                        break;
-                    }
+                {
+                    break;
+                }
                 i++;
             }
-            new_i = i;
-            if (new_i == 0)
-                new_i = 1;
+            previous = i;
+            if (previous == 0)
+                previous = 1;
             // Same walk as the red curve, shifted right by xPage / 2 into the second grid.
             for (i = 1; i < 14; i++)
             {
@@ -420,14 +383,14 @@ namespace AudioTest
                 if (TForm1.LL[i] > 0 && TForm1.LL[i] < 1255)
                 {
 
-                    g.DrawLine(Thickness2,
-                    xPage / 2 + new_i * xPage / 28,
-                    yStart + (TForm1.LL[new_i] * yPage / a),
+                    g.DrawLine(bluePen,
+                    xPage / 2 + previous * xPage / 28,
+                    yStart + (TForm1.LL[previous] * yPage / ybase),
                     xPage / 2 + i * xPage / 28,
-                    yStart + (TForm1.LL[i] * yPage / a)
+                    yStart + (TForm1.LL[i] * yPage / ybase)
                     );
 
-                    new_i = i;
+                    previous = i;
                 }
             }
 
@@ -437,19 +400,19 @@ namespace AudioTest
             {
 
                 if (TForm1.LL[i] > 0 && TForm1.LL[i] < 1255)
-                    g.DrawLine(Thickness1,
+                    g.DrawLine(markerPen,
                         xPage / 2 + i * xPage / 28 - TForm1.PrintEllipse / 2,
-                        yStart + (TForm1.LL[i] * yPage / a) - TForm1.PrintEllipse / 2,
+                        yStart + (TForm1.LL[i] * yPage / ybase) - TForm1.PrintEllipse / 2,
                         xPage / 2 + i * xPage / 28 + TForm1.PrintEllipse / 2,
-                        yStart + (TForm1.LL[i] * yPage / a) + TForm1.PrintEllipse / 2
+                        yStart + (TForm1.LL[i] * yPage / ybase) + TForm1.PrintEllipse / 2
                     );
 
                 if (TForm1.LL[i] > 0 && TForm1.LL[i] < 1255)
-                    g.DrawLine(Thickness1,
+                    g.DrawLine(markerPen,
                         xPage / 2 + i * xPage / 28 - TForm1.PrintEllipse / 2,
-                        yStart + (TForm1.LL[i] * yPage / a) + TForm1.PrintEllipse / 2,
+                        yStart + (TForm1.LL[i] * yPage / ybase) + TForm1.PrintEllipse / 2,
                         xPage / 2 + i * xPage / 28 + TForm1.PrintEllipse / 2,
-                        yStart + (TForm1.LL[i] * yPage / a) - TForm1.PrintEllipse / 2
+                        yStart + (TForm1.LL[i] * yPage / ybase) - TForm1.PrintEllipse / 2
                     );
             }
         }
@@ -470,12 +433,11 @@ namespace AudioTest
             var gridthickness = new Pen(Rcolor, TForm1.PrintGridThickness);
             var gridthickness2 = new Pen(Rcolor, TForm1.PrintGridThickness * 2);
 
-            Font Tahomabold = new Font("Arial", 10);
+            Font font = new Font("Arial", 10);
 
             yStart = yPage * 34 / 160;
             Int32 sh = yPage * 14 / 42;
             Int32 max = 100;
-            Int32 ystart = yPage * 62 / 160;
 
             i=125;
             j = 1;
@@ -501,12 +463,12 @@ namespace AudioTest
                 // Labels sit a little left of their line: on an 850-wide page, 125 is labelled at
                 // x 10 with its line at 30.
                 g.DrawString(i.ToString(),
-                 Tahomabold,
+                 font,
                  Brushes.Black,
                  new System.Drawing.Point(xPage / 80 + xPage * (j - 1) / 14, yStart + sh + 20)
                 );
                 g.DrawString(i.ToString(),
-                 Tahomabold,
+                 font,
                  Brushes.Black,
                  new System.Drawing.Point(xPage / 2 + xPage / 80 + xPage * (j - 1) / 14, yStart + sh + 20)
                 );
@@ -531,7 +493,7 @@ namespace AudioTest
 
 
 
-            Tahomabold = new Font("Arial", 9);
+            font = new Font("Arial", 9);
             gridthickness.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
             i = -10;
             j = 1;
@@ -541,12 +503,12 @@ namespace AudioTest
             {
                 // The -8 lifts each label so its text straddles its row.
                 g.DrawString(i.ToString(),
-                 Tahomabold,
+                 font,
                  Brushes.Black,
                  new System.Drawing.Point(10, yStart + (sh * (i + 15) / max) - 8)
                 );
                 g.DrawString(i.ToString(),
-                 Tahomabold,
+                 font,
                  Brushes.Black,
                  new System.Drawing.Point(xPage / 2, yStart + (sh * (i + 15) / max) - 8)
                 );
@@ -594,7 +556,7 @@ namespace AudioTest
             int woord2 = yPage / 18;
             int woord4 = xPage*10 / 30;
 
-            Font Tahomabold = new Font("Arial", 14);
+            Font font = new Font("Arial", 14);
             string txt = "";
 
             int ystart = yPage*32 / sh;
@@ -607,30 +569,30 @@ namespace AudioTest
                 ystart = yPage * (aantal_posities - 2) / sh;
                 txt =  "Meta data";
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );
-                Tahomabold = new Font("Arial", 11);
+                font = new Font("Arial", 11);
 
                 ystart = yPage * (aantal_posities - 1) / sh;
                 txt = TForm1.StrRe;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4, ystart)
                     );
 
                 txt = TForm1.StrLi;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2, ystart)
                     );
 
                 txt = "Tot";
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2 * 2, ystart)
                     );
@@ -638,21 +600,21 @@ namespace AudioTest
                 txt = TForm1.StrMeandB;
                 ystart = yPage * aantal_posities / sh;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );
 
                 txt = TForm1.LossDbRe.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4, ystart)
                     );
 
                 txt = TForm1.LossDbLi.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2, ystart)
                     );
@@ -662,7 +624,7 @@ namespace AudioTest
                 TForm1.LossDbTot = (TForm1.LossDbRe + TForm1.LossDbLi) / 2;
                 txt = TForm1.LossDbTot.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2 * 2, ystart)
                     );
@@ -670,21 +632,21 @@ namespace AudioTest
                 txt = TForm1.StrEmitted;
                 ystart = yPage * (aantal_posities + 1) / sh;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );
 
                 txt = TForm1.EmittedRe.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4, ystart)
                     );
 
                 txt =  TForm1.EmittedLi.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2, ystart)
                     );
@@ -692,7 +654,7 @@ namespace AudioTest
                 TForm1.EmittedTot = (TForm1.EmittedRe + TForm1.EmittedLi) / 2;
                 txt = TForm1.EmittedTot.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2 * 2, ystart)
                     );
@@ -700,21 +662,21 @@ namespace AudioTest
                 txt = TForm1.StrReactions;
                 ystart = yPage * (aantal_posities + 2) / sh;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );
 
                 txt = TForm1.ReactionRe.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4, ystart)
                     );
 
                 txt = TForm1.ReactionLi.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2, ystart)
                     );
@@ -722,7 +684,7 @@ namespace AudioTest
                 TForm1.ReactionTot = (TForm1.ReactionRe + TForm1.ReactionLi) / 2;
                 txt = TForm1.ReactionTot.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2 * 2, ystart)
                     );
@@ -730,21 +692,21 @@ namespace AudioTest
                 txt = TForm1.StrError;
                 ystart = yPage * (aantal_posities + 3) / sh;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );
 
                 txt = TForm1.ErrorRe.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4, ystart)
                     );
 
                 txt = TForm1.ErrorLi.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2, ystart)
                     );
@@ -752,7 +714,7 @@ namespace AudioTest
                 TForm1.ErrorTot = (TForm1.ErrorRe + TForm1.ErrorLi) / 2;
                 txt = TForm1.ErrorTot.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2 * 2, ystart)
                     );
@@ -760,7 +722,7 @@ namespace AudioTest
                 txt = TForm1.StrNoReaction;
                 ystart = yPage * (aantal_posities + 4) / sh;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );
@@ -768,14 +730,14 @@ namespace AudioTest
 
                 txt =   TForm1.NoReactionRe.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4, ystart)
                     );
 
                 txt =   TForm1.NoReactionLi.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2, ystart)
                     );
@@ -783,7 +745,7 @@ namespace AudioTest
                 TForm1.NoReactionTot = (TForm1.NoReactionRe + TForm1.NoReactionLi) / 2;
                 txt = TForm1.NoReactionTot.ToString();
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2 * 2, ystart)
                     );
@@ -791,7 +753,7 @@ namespace AudioTest
                 txt = TForm1.StrTrialsTone;
                 ystart = yPage * (aantal_posities + 5) / sh;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );
@@ -799,14 +761,14 @@ namespace AudioTest
                 // Shown divided by 10: 25 prints as "2.5".
                 txt = (TForm1.TrialsPerToneRe / 10f).ToString("0.##");
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4, ystart)
                     );
 
                 txt = (TForm1.TrialsPerToneLi / 10f).ToString("0.##");
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2, ystart)
                     );
@@ -815,7 +777,7 @@ namespace AudioTest
                 TForm1.TrialsPerToneTot = (TForm1.TrialsPerToneRe + TForm1.TrialsPerToneLi) / 2;
                 txt = (TForm1.TrialsPerToneTot / 10f).ToString("0.##");
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2 * 2, ystart)
                     );
@@ -823,7 +785,7 @@ namespace AudioTest
                 txt = TForm1.StrReactionTime;
                 ystart = yPage * (aantal_posities + 6) / sh;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );
@@ -831,14 +793,14 @@ namespace AudioTest
                 // Shown divided by 1000: 1234 prints as "1.23".
                 txt = (TForm1.MeanReactionTimeRe / 1000f).ToString("0.##");
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4, ystart)
                     );
 
                 txt = (TForm1.MeanReactionTimeLi / 1000f).ToString("0.##");
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2, ystart)
                     );
@@ -846,7 +808,7 @@ namespace AudioTest
                 TForm1.MeanReactionTimeTot = (TForm1.MeanReactionTimeRe + TForm1.MeanReactionTimeLi) / 2;
                 txt = (TForm1.MeanReactionTimeTot / 1000f).ToString("0.##");
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(woord4 + woord2 * 2, ystart)
                     );
@@ -854,14 +816,14 @@ namespace AudioTest
             }
             else
             {
-                Tahomabold = new Font("Arial", 12);
+                font = new Font("Arial", 12);
                 // Called before MeanDecibelsRe and MeanDecibelsLi are read below; keep that order.
                 TFuncties.MeanDecibelsReLiBepalen();
 
                 txt = TForm1.StrMeanDbRight + " " + TForm1.MeanDecibelsRe.ToString() + " dB"; 
                 ystart = yPage * (aantal_posities - 1) / sh;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );
@@ -870,7 +832,7 @@ namespace AudioTest
                 txt = TForm1.StrMeanDbLeft + " " + TForm1.MeanDecibelsLi.ToString() + " dB";
                 ystart = yPage * (aantal_posities + 0) / sh;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );
@@ -878,7 +840,7 @@ namespace AudioTest
                 txt = TForm1.StrMeandB + "- " + ((TForm1.MeanDecibelsRe + TForm1.MeanDecibelsLi) / 2).ToString() + " dB";
                 ystart = yPage * (aantal_posities + 1) / sh;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );
@@ -886,7 +848,7 @@ namespace AudioTest
                 txt = TForm1.StrError+": " + TForm1.GlobalErrorPercent.ToString();
                 ystart = yPage * (aantal_posities + 2) / sh;
                 g.DrawString(txt,
-                    Tahomabold,
+                    font,
                     Brushes.Black,
                     new System.Drawing.Point(j, ystart)
                     );            
@@ -1050,7 +1012,7 @@ namespace AudioTest
         /// stretching it over the whole panel. That drawing is not retained by the picture box, so
         /// it is redone on every form repaint.
         /// </summary>
-        private void APrintForm_Paint(object sender, PaintEventArgs e)
+        private void TPrintForm_Paint(object sender, PaintEventArgs e)
         {
             int i = 0;
 
@@ -1063,11 +1025,7 @@ namespace AudioTest
 
             Graphics g = pictureBox1.CreateGraphics();
 
-            Color kleur;
-
-            kleur = new Color();
-
-            kleur = panel1.BackColor;
+            Color kleur = panel1.BackColor;
             SolidBrush brush = new SolidBrush(kleur);
             Rectangle rec = new Rectangle(0, 0, panel1.Width, panel1.Height);
             g.FillRectangle(brush, rec);
@@ -1076,14 +1034,14 @@ namespace AudioTest
 
 
             Color Rcolor = TFuncties.kleur(TForm1.PrintGridColor);
-            Pen Thickness =
-                   new Pen(Rcolor, Convert.ToInt32(TForm1.PrintGridThickness));
+            Pen gridPen =
+                   new Pen(Rcolor, TForm1.PrintGridThickness);
 
             // Three horizontal and nine vertical lines in the grid colour and thickness show how
             // the grid will look.
             for (i = 0; i < 3; i++)
             {
-                g.DrawLine(Thickness, 0,
+                g.DrawLine(gridPen, 0,
                     panel1.Height / 6 + (panel1.Height - 2) * i / 3,
                     panel1.Width,
                     panel1.Height / 6 + (panel1.Height - 2) * i / 3);
@@ -1091,7 +1049,7 @@ namespace AudioTest
 
             for (i = 0; i < 9; i++)
             {
-                g.DrawLine(Thickness,
+                g.DrawLine(gridPen,
                     panel1.Width / 10 + panel1.Width * i / 9, 0,
                     panel1.Width / 10 + panel1.Width * i / 9, panel1.Height);
             }
@@ -1105,15 +1063,11 @@ namespace AudioTest
                 temp[i] = random.Next(3);
 
 
-            Rcolor = Color.Red;
-            Pen Thickness1 =
-                   new Pen(Rcolor, Convert.ToInt32(TForm1.PrintSignalThickness));
+            Pen redPen =
+                  new Pen(Color.Red, TForm1.PrintSignalThickness);
 
-            Pen Thickness2 =
-                  new Pen(Color.Red, Convert.ToInt32(TForm1.PrintSignalThickness));
-
-            Pen Thickness3 =
-                  new Pen(Color.Black, Convert.ToInt32(TForm1.PrintEllipseThickness));
+            Pen markerPen =
+                  new Pen(Color.Black, TForm1.PrintEllipseThickness);
 
 
 
@@ -1121,48 +1075,47 @@ namespace AudioTest
             // with crosses. The last blue segment ends at point 8.
             for (i = 0; i < 4; i++)
             {
-                g.DrawLine(Thickness2,
+                g.DrawLine(redPen,
                 panel1.Width / 10 + panel1.Width * i / 9,
                 panel1.Height / 6 + panel1.Height * temp[i] / 3,
                 panel1.Width / 10 + panel1.Width * (i + 1) / 9,
                 panel1.Height / 6 + panel1.Height * temp[i + 1] / 3
                 );
 
-                g.DrawEllipse(Thickness3,
+                g.DrawEllipse(markerPen,
                     panel1.Width / 10 - TForm1.PrintEllipse / 2 + panel1.Width * i / 9,
                     panel1.Height / 6 - TForm1.PrintEllipse / 2 + panel1.Height * temp[i] / 3, TForm1.PrintEllipse, TForm1.PrintEllipse);
             }
 
 
 
-            Pen Thickness4 =
-                  new Pen(Color.Blue, Convert.ToInt32(TForm1.PrintSignalThickness));
+            Pen bluePen =
+                  new Pen(Color.Blue, TForm1.PrintSignalThickness);
 
             for (i = 4; i < 8; i++)
             {
-                g.DrawLine(Thickness4,
+                g.DrawLine(bluePen,
                 panel1.Width / 10 + panel1.Width * i / 9,
                 panel1.Height / 6 + panel1.Height * temp[i] / 3,
                 panel1.Width / 10 + panel1.Width * (i + 1) / 9,
                 panel1.Height / 6 + panel1.Height * temp[i + 1] / 3
                 );
-                g.DrawLine(Thickness3,
+                g.DrawLine(markerPen,
                 panel1.Width / 10 - TForm1.PrintEllipse / 2 + panel1.Width * i / 9,
                 panel1.Height / 6 - TForm1.PrintEllipse / 2 + panel1.Height * temp[i] / 3,
                 panel1.Width / 10 + TForm1.PrintEllipse / 2 + panel1.Width * i / 9,
                 panel1.Height / 6 + TForm1.PrintEllipse / 2 + panel1.Height * temp[i] / 3);
-                g.DrawLine(Thickness3,
+                g.DrawLine(markerPen,
                 panel1.Width / 10 - TForm1.PrintEllipse / 2 + panel1.Width * i / 9,
                 panel1.Height / 6 + TForm1.PrintEllipse / 2 + panel1.Height * temp[i] / 3,
                 panel1.Width / 10 + TForm1.PrintEllipse / 2 + panel1.Width * i / 9,
                 panel1.Height / 6 - TForm1.PrintEllipse / 2 + panel1.Height * temp[i] / 3);
             }
 
-            Thickness.Dispose();
-            Thickness1.Dispose();
-            Thickness2.Dispose();
-            Thickness3.Dispose();
-            Thickness4.Dispose();
+            gridPen.Dispose();
+            redPen.Dispose();
+            markerPen.Dispose();
+            bluePen.Dispose();
             g.Dispose();
         }
 
@@ -1319,7 +1272,7 @@ namespace AudioTest
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "TPrintForm";
             this.Text = "Print";
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.APrintForm_Paint);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.TPrintForm_Paint);
             this.panel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
