@@ -551,7 +551,7 @@ namespace AudioTest
         private void PrintTable(Graphics g, Int32 xPage, Int32 yPage)
         {
             int aantal_posities = 33;
-            int j = 20;
+            int marginLeft = 20;
             int sh = 52;
             int woord2 = yPage / 18;
             int woord4 = xPage*10 / 30;
@@ -571,7 +571,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );
                 font = new Font("Arial", 11);
 
@@ -602,7 +602,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );
 
                 txt = TForm1.LossDbRe.ToString();
@@ -634,7 +634,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );
 
                 txt = TForm1.EmittedRe.ToString();
@@ -664,7 +664,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );
 
                 txt = TForm1.ReactionRe.ToString();
@@ -694,7 +694,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );
 
                 txt = TForm1.ErrorRe.ToString();
@@ -724,7 +724,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );
 
 
@@ -755,7 +755,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );
 
                 // Shown divided by 10: 25 prints as "2.5".
@@ -787,7 +787,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );
 
                 // Shown divided by 1000: 1234 prints as "1.23".
@@ -825,7 +825,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );
 
 
@@ -834,7 +834,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );
 
                 txt = TForm1.StrMeandB + "- " + ((TForm1.MeanDecibelsRe + TForm1.MeanDecibelsLi) / 2).ToString() + " dB";
@@ -842,7 +842,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );
 
                 txt = TForm1.StrError+": " + TForm1.GlobalErrorPercent.ToString();
@@ -850,7 +850,7 @@ namespace AudioTest
                 g.DrawString(txt,
                     font,
                     Brushes.Black,
-                    new System.Drawing.Point(j, ystart)
+                    new System.Drawing.Point(marginLeft, ystart)
                     );            
             }
         }
